@@ -51,7 +51,7 @@ namespace SoundNumbersAndLetters
             catch (Exception ex)
             {
                 // Errors are shown with their stack trace, then treated like a missing file.
-                System.Windows.MessageBox.Show(String.Concat(ex.Message, AppDefs.NEWLINE, ex.StackTrace), String.Concat(AppPrimaryDefs.APPLICATION_NAME, " - ", AppPrimaryDefs.APPLICATION_VERSION));
+                System.Windows.MessageBox.Show(String.Concat(ex.Message, AppDefs.NEWLINE, ex.StackTrace), String.Concat(AppDefs.APPLICATION_NAME, " - ", AppDefs.APPLICATION_VERSION));
                 return null;
             }
 

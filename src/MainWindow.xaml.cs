@@ -37,7 +37,7 @@ namespace SoundNumbersAndLetters
             }
 
             tools = new AppTools();
-            this.Title = this.Title + " (Version " + AppPrimaryDefs.APPLICATION_VERSION + ")";
+            this.Title = this.Title + " (Version " + AppDefs.APPLICATION_VERSION + ")";
         }
 
         private void btnQuit_Click(object sender, RoutedEventArgs e)
