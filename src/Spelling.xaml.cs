@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Input;
-using System.Windows.Media;
 
 namespace SoundNumbersAndLetters
 {
@@ -226,11 +225,11 @@ namespace SoundNumbersAndLetters
 
             if (isLetterBig)
             {
-                imgUpDown.Source = (ImageSource)tools.GetImageFrom("img/Numbers and letters/arrowdouw.png");
+                imgUpDown.Source = tools.GetImageFrom("img/Numbers and letters/arrowdouw.png");
             }
             else
             {
-                imgUpDown.Source = (ImageSource)tools.GetImageFrom("img/Numbers and letters/arrowup.png");
+                imgUpDown.Source = tools.GetImageFrom("img/Numbers and letters/arrowup.png");
             }
 
             ucDraggable[] tiles = GetLetterTiles();
