@@ -19,7 +19,7 @@ namespace SoundNumbersAndLetters
         {
             // Set before InitializeComponent, so the shared context already points at this window
             // while the XAML loads.
-            AppCurrentContext.GetInstance().ParentForm = this as MainWindow;
+            AppCurrentContext.GetInstance().ParentForm = this;
            
 
             InitializeComponent();
